@@ -1,0 +1,4 @@
+public class ChampionCard
+{
+	public Tier tier;
+}

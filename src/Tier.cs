@@ -1,0 +1,5 @@
+public enum Tier
+{
+	One = 1,
+	Two
+}
