@@ -1,13 +1,17 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
 public static class Program
 {
+	public static Text key;
+	public static Image mark;
+	public static FieldGeneratorUIElement cell;
+	public static TierBox box;
+
 	public static T Ui<T>() where T : Component => new GameObject().AddComponent<T>();
 
-	public static T Load<T>(T c, params object[] fields) where T : Component
+	public static T Load<T>(T c, params object[] fields)
 	{
 		for (int i = 0; i < fields.Length; i += 2)
 		{
@@ -18,33 +22,30 @@ public static class Program
 
 	public static void Main()
 	{
-		foreach (var tier in Enum.GetValues<Tier>())
-		{
-			Resources.assets["Tiers/" + tier] = new Sprite { name = "" + tier };
-		}
+		Resources.assets["Tiers/One"] = new Sprite { name = "One" };
 		var g = new GameObject();
 		g.SetActive(false);
 		Resources.assets["TimeCheckerUI"] = Load(g.AddComponent<TimeCheckerUI>(), "text", g.AddComponent<Text>());
-		Text number = Ui<Text>(), key = Ui<Text>();
-		Image mark = Ui<Image>(), icon = Ui<Image>(), low = Ui<Image>(), high = Ui<Image>();
+		Text number = Ui<Text>(), shadow = Ui<Text>();
+		Image icon = Ui<Image>(), low = Ui<Image>(), high = Ui<Image>();
 		var toggle = Ui<Toggle>();
-		var damage = Load(Ui<DamageTextInstance>(), "text", number, "background", Ui<Text>(), "movingDistance", 2f);
-		damage.Float(25, new Vector3(0, 1, 0), Color.white);
-		var box = Load(Ui<Animator>().gameObject.AddComponent<TierBox>(), "fadeOutValue", .3f, "currentTierImage", icon, "tierImages", new List<Image> { low, high });
-		box.SetChampion(new ChampionCard { tier = Tier.One });
+		var damage = Load(Ui<DamageTextInstance>(), "text", number, "background", shadow, "movingDistance", 2f);
+		damage.Float(25, new(0, 1, 0), Color.white);
+		box = Load(Ui<Animator>().gameObject.AddComponent<TierBox>(), "fadeOutValue", .3f, "currentTierImage", icon, "tierImages", new System.Collections.Generic.List<Image> { low, high });
+		box.SetChampion(new() { tier = Tier.One });
 		box.Reverse();
-		var cell = Load(Ui<FieldGeneratorUIElement>(), "markImage", mark, "keyText", key, "toggle", toggle);
+		cell = Load(Ui<FieldGeneratorUIElement>(), "markImage", mark = Ui<Image>(), "keyText", key = Ui<Text>(), "toggle", toggle);
 		cell.Initialize(KeyCode.Space);
 		cell.SetSprite(icon.sprite);
 		cell.Select();
 		var checker = Ui<TimeChecker>();
-		checker.remainingTime = TimeSpan.FromSeconds(3);
-		var display = TimeCheckerUI.Float(checker);
+		checker.remainingTime = new(0, 0, 3);
+		var time = TimeCheckerUI.Float(checker).GetComponent<Text>();
 		var rotation = Ui<ParticleRotation>();
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < 4; i++)
 		{
+			Console.WriteLine(("damage", number.text, shadow.text, number.color, damage.transform.position.y, damage.gameObject.activeSelf, "time", time.text, time.gameObject.activeSelf));
 			Engine.Tick(1);
-			Console.WriteLine(("damage", number.text, number.color, damage.transform.position.y, damage.gameObject.activeSelf, "time", display.GetComponent<Text>().text, display.gameObject.activeSelf));
 		}
 		Console.WriteLine((("cell", key.text, mark.sprite.name, mark.color, key.enabled, toggle.isOn), ("tier", icon.sprite.name, low.color.a, high.color.a, box.GetComponent<Animator>().GetBool("Float")), ("StartOff", Ui<StartOff>().gameObject.activeSelf), Engine.Field(rotation, "ps").GetValue(rotation)));
 	}

@@ -1,4 +1,4 @@
-// Stand-in for Unity, DOTween, MarkLight and UnityExtensions, not them: what src/ and the start use.
+// A stand-in for Unity, DOTween, MarkLight and UnityExtensions, not them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -59,12 +59,6 @@ namespace UnityEngine
 				Engine.Awake(c);
 			}
 			return (T)g.components[from.IndexOf(original)];
-		}
-
-		public static void Destroy(GameObject g)
-		{
-			g.SetActive(false);
-			g.components.ForEach(c => Engine.Send(c, "OnDestroy"));
 		}
 	}
 
@@ -134,9 +128,9 @@ namespace UnityEngine
 		static List<(Component c, IEnumerator r)> routines = new();
 		static HashSet<Component> started = new();
 
-		public static FieldInfo Field(Object o, string name) => o.GetType().GetField(name, Private);
+		public static FieldInfo Field(object o, string name) => o.GetType().GetField(name, Private);
 
-		internal static void Send(Component c, string message) => c.GetType().GetMethod(message, Private)?.Invoke(c, null);
+		static void Send(Component c, string message) => c.GetType().GetMethod(message, Private)?.Invoke(c, null);
 
 		internal static void Awake(Component c)
 		{
