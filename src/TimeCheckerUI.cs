@@ -35,7 +35,7 @@ public class TimeCheckerUI : MonoBehaviour
 		this.checker = checker;
 
 		// Must precede StartCoroutine, because Unity cannot start a coroutine on an inactive
-		// object. Deactivating in Stop also ends the loop.
+		// object. Destroying in Stop also ends the loop.
 		gameObject.SetActive(true);
 		StartCoroutine(Updating());
 
@@ -44,7 +44,7 @@ public class TimeCheckerUI : MonoBehaviour
 
 	void Stop()
 	{
-		gameObject.SetActive(false);
+		Destroy(gameObject);
 	}
 
 	void OnDestroy()

@@ -60,6 +60,8 @@ namespace UnityEngine
 			}
 			return (T)g.components[from.IndexOf(original)];
 		}
+
+		public static void Destroy(GameObject g) => g.SetActive(false);
 	}
 
 	public class Component : Object
@@ -191,13 +193,11 @@ namespace DG.Tweening
 {
 	using UnityEngine;
 
-	public delegate void TweenCallback();
-
 	public class Tween
 	{
-		internal TweenCallback complete;
+		internal Action complete;
 
-		public Tween OnComplete(TweenCallback callback)
+		public Tween OnComplete(Action callback)
 		{
 			complete = callback;
 			return this;
