@@ -36,7 +36,7 @@ public class TierBox : MonoBehaviour
 	public void SetChampion(ChampionCard champion)
 	{
 		this.champion = champion;
-		currentTierImage.sprite = SpriteStorage.GetTierIcon((Tier)champion.tier);
+		currentTierImage.sprite = SpriteStorage.GetTierIcon(champion.tier);
 
 		for(int i=0;i<tierImages.Count;i++)
 		{
