@@ -25,9 +25,6 @@ public class TierBox : MonoBehaviour
 	#endregion
 
 	#region Methods
-	public TierBox()
-	{
-	}
 	private void Awake ()
 	{
 		animator = GetComponent<Animator>();
